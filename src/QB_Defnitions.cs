@@ -41,4 +41,11 @@ namespace THPS_Script_Tools
         CreatedAtStart = 0xb952257c,
         Links = 0xe75e7d2e
     }
+    /// <summary>
+    /// Console message types, by their index in EditorConsole's list of type names.
+    /// </summary>
+    enum Message_Display_Index : ushort
+    {
+        MSG_WARNING = 3
+    }
 }
