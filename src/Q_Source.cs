@@ -71,9 +71,7 @@ namespace THPS_Script_Tools
             {
                 foreach (string line in lines)
                 {
-                    // Write adds no newline, so each line must carry its own ending, or the text
-                    // runs into the following "***GAME***" marker.
-                    _writer.Write(line);
+                    _writer.WriteLine(line);
                 }
                 _writer.WriteLine("***GAME***");
                 // Written after the script lines so readFile parses it as the game mode.

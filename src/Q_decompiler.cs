@@ -129,9 +129,7 @@ namespace THPS_Script_Tools
         {
             byte[] buf = new byte[4];
             fs.Read(buf, 0, 4);
-            // marker_start is a byte, so + adds numbers before joining strings: marker 0x17 (23)
-            // and value 5 give "235", not "int:5".
-            return (this.marker_start + BitConverter.ToInt32(buf, 0).ToString());
+            return (this.code_start + BitConverter.ToInt32(buf, 0).ToString());
         }
     }
 }

@@ -109,8 +109,6 @@ namespace THPS_Script_Tools
                                     Options.gameMode() == 16 ||
                                     Options.gameMode() == 32)
                                 {
-                                    // Game mode 32 is skipped here but gets no padding from
-                                    // writeFile, which pads only for modes 8 and 16.
                                     fs.Position += (count * 2);
                                 }
 
@@ -387,7 +385,7 @@ namespace THPS_Script_Tools
                         writeToBuffer(BitConverter.GetBytes(array_length));
 
                         // these game modes need two extra bytes per entry
-                        if (Options.gameMode() == 8 || Options.gameMode() == 16)
+                        if (Options.gameMode() == 8 || Options.gameMode() == 16 || Options.gameMode() == 32)
                         {
                             for (int z = 0; z < array_length; z++)
                             {
@@ -462,10 +460,7 @@ namespace THPS_Script_Tools
                         if (checksum == 0)
                         {
                             writeToBuffer(BitConverter.GetBytes(ScriptKey.getScriptKey(i.Replace('`', ' '), false)));
-                            // The key stored here is built from the name with grave accents kept,
-                            // while the key written above is built with spaces. The two differ
-                            // whenever the name contains a grave accent.
-                            KeyTable.addScriptKey(ScriptKey.getScriptKey(i, false), i.Replace('`', ' '));
+                            KeyTable.addScriptKey(ScriptKey.getScriptKey(i.Replace('`', ' '), false), i.Replace('`', ' '));
                         }
                         else
                         {
@@ -705,11 +700,7 @@ namespace THPS_Script_Tools
                     // jump
                     if (type == 0x2E)
                     {
-                        fs.Read(data, 0, 4);
-                        count = BitConverter.ToInt32(data, 0);
-                        // Moves forward by the jump's stored value. readFile treats the same
-                        // opcode as having only 4 bytes of data.
-                        fs.Position += count;
+                        fs.Position += 4;
                         continue;
                     }
                     else
