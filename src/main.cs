@@ -459,8 +459,9 @@ namespace THPS_Script_Tools
 
                         if (checksum == 0)
                         {
-                            writeToBuffer(BitConverter.GetBytes(ScriptKey.getScriptKey(i.Replace('`', ' '), false)));
-                            KeyTable.addScriptKey(ScriptKey.getScriptKey(i.Replace('`', ' '), false), i.Replace('`', ' '));
+                            checksum = ScriptKey.getScriptKey(i.Replace('`', ' '), false);
+                            writeToBuffer(BitConverter.GetBytes(checksum));
+                            KeyTable.addScriptKey(checksum, i.Replace('`', ' '));
                         }
                         else
                         {
