@@ -134,6 +134,11 @@ namespace THPS_Script_Tools
                 }
             }
             this.mf_messages.Show();
+            this.tab_messages.Text = "Messages (" + EditorConsole.messageCount() + ")";
+            // Switches to the third tab, which is the messages tab, only when there are key 4
+            // messages.
+            if (EditorConsole.getMessages(4).Count > 0)
+                this.mf_tabs.SelectTab(2);
         }
 
         private void MF_menu_file_exit_Click(object sender, EventArgs e)
@@ -196,6 +201,7 @@ namespace THPS_Script_Tools
 
         private void source_load_dialog_FileOk(object sender, CancelEventArgs e)
         {   // source file load dialog...
+            EditorConsole.clearAll();
             // wipe the document...
             this.mf_editor_box.Document.clear();
 
@@ -226,6 +232,7 @@ namespace THPS_Script_Tools
 
             // unload binary...
             this.resetQB();
+            this.outputConsoleMessages();
         }
 
         private void saveQSource()
@@ -320,11 +327,6 @@ namespace THPS_Script_Tools
             // change pages...
             this.resetSource();
             this.outputConsoleMessages();
-            this.tab_messages.Text = "Messages (" + EditorConsole.messageCount() + ")";
-            // Switches to the third tab, which is the messages tab, only when there are key 4
-            // messages.
-            if (EditorConsole.getMessages(4).Count > 0)
-                this.mf_tabs.SelectTab(2);
         }
 
         private void MF_menu_file_export_Click(object sender, EventArgs e)
@@ -359,7 +361,7 @@ namespace THPS_Script_Tools
             QB.worker( worker );
 
             // pass work on to file writer...
-            QB.writeFile( (string[])e.Argument );
+            e.Result = QB.writeFile( (string[])e.Argument );
         }
 
         private void compile_bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -368,13 +370,17 @@ namespace THPS_Script_Tools
         }
 
         /// <summary>
-        /// The binary only counts as saved once the background compile has finished.
+        /// The binary only counts as saved once the background compile has finished and written it.
         /// </summary>
         private void compile_bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {   // save qb file completed...
-            this.lbl_status_qb.Text = System.IO.Path.GetFileName( QB.fileName() );
-            this.lbl_status_qb.ToolTipText = QB.fileName();
-            this.QBClear();
+            if (e.Error == null && (bool)e.Result)
+            {
+                this.lbl_status_qb.Text = System.IO.Path.GetFileName( QB.fileName() );
+                this.lbl_status_qb.ToolTipText = QB.fileName();
+                this.QBClear();
+            }
+            this.outputConsoleMessages();
         }
 
         /// <summary>

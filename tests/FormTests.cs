@@ -1,5 +1,8 @@
+using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -37,6 +40,35 @@ namespace THPS_Script_Tools.Tests
 
                 Assert.Equal(Color.Yellow, status.BackColor);
             }
+        }
+
+        [Fact]
+        public void ExportWithNoGameShowsTheErrorAndLeavesTheQBStatusNotGreen()
+        {
+            Options.gameMode(0);
+            string path = Path.Combine(Path.GetTempPath(), "nogame.qb");
+            File.Delete(path);
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ((SaveFileDialog)field(form, "qb_export_dialog")).FileName = path;
+
+                typeof(MainForm).GetMethod("qb_export_dialog_FileOk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new CancelEventArgs() });
+                BackgroundWorker compile = (BackgroundWorker)field(form, "compile_bw");
+                while (compile.IsBusy)
+                    Application.DoEvents();
+
+                TabPage messages = ((TabControl)form.Controls["mf_tabs"]).TabPages["tab_messages"];
+                Assert.Equal("Messages (1)", messages.Text);
+                Assert.Equal("error : Unable to compile: the game mode is not explicitly set", messages.Controls["mf_messages"].Text.Trim());
+                Assert.NotEqual(Color.Green, ((StatusStrip)form.Controls["MF_status_strip"]).Items["lbl_status_qb"].BackColor);
+                Assert.False(File.Exists(path));
+            }
+        }
+
+        private static object field(MainForm form, string name)
+        {
+            return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
