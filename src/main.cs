@@ -295,6 +295,8 @@ namespace THPS_Script_Tools
                 return false;
             }
 
+            // A compile that threw leaves its bytes unflushed; they are not this file's.
+            byte_buffer.Clear();
             byte[] data = new byte[4];
             int index;
             int line_count = lines.Length;
@@ -566,9 +568,7 @@ namespace THPS_Script_Tools
 
             if (bw.WorkerReportsProgress)
             {
-                // Divides by the line count found by readScriptKeys. If that count is 0, the float
-                // division gives infinity or NaN, and the cast to int does not yield a valid
-                // percentage.
+                // Divides by the line count found by readScriptKeys.
                 int progress = (int)Math.Truncate(Convert.ToDouble(((float)script.Count / (float)lines) * 100.0f));
                 bw.ReportProgress(progress);
             }
@@ -576,13 +576,10 @@ namespace THPS_Script_Tools
 
         protected override void readScriptKeys()
         {
-            // if the 'Use Table of Keys' option is set, don't bother reading the checksums
-            if (Options.useQBTable())
-                return;
-
             // Replaces the table with this file's own keys, so names decode from the file being
-            // read.
-            KeyTable.clear();
+            // read, unless the 'Use Table of Keys' option is set. The lines are counted either way.
+            if (!Options.useQBTable())
+                KeyTable.clear();
 
             // static blocks of memory, used for reading data from the file
             byte[] data = new byte[4];
@@ -667,7 +664,8 @@ namespace THPS_Script_Tools
                             type = fs.ReadByte();
                         } while (type != 0);
 
-                        KeyTable.addScriptKey(checksum, s);
+                        if (!Options.useQBTable())
+                            KeyTable.addScriptKey(checksum, s);
                         checksum = 0;
                         s = "";
                         continue;

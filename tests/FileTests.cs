@@ -13,12 +13,14 @@ namespace THPS_Script_Tools.Tests
     public class FileTests : IDisposable
     {
         private string path = Path.GetTempFileName();
-        private int most_progress;
+        private List<int> progress = new List<int>();
 
         public void Dispose()
         {
             File.Delete(path);
             Options.gameMode(0);
+            Options.useQBTable(false);
+            Options.outputQBTable(true);
         }
 
         private static string[] words(IEnumerable<string> lines)
@@ -30,12 +32,13 @@ namespace THPS_Script_Tools.Tests
         {
             BackgroundWorker bw = new BackgroundWorker();
             bw.WorkerReportsProgress = true;
-            bw.ProgressChanged += (s, e) => most_progress = Math.Max(most_progress, e.ProgressPercentage);
+            bw.ProgressChanged += (s, e) => progress.Add(e.ProgressPercentage);
             return bw;
         }
 
         /// <summary>
-        /// Compiles the lines for the game, then decompiles the file with a fresh key table.
+        /// Compiles the lines for the game, then decompiles the file with a fresh key table, or with
+        /// the compile's keys where the global table is used.
         /// </summary>
         private List<string> compileAndDecompile(int game, string[] lines)
         {
@@ -47,7 +50,8 @@ namespace THPS_Script_Tools.Tests
             qb.worker(worker());
             Assert.True(qb.writeFile(lines));
 
-            KeyTable.clear();
+            if (!Options.useQBTable())
+                KeyTable.clear();
             return new QB_File(path, worker()).readFile();
         }
 
@@ -94,15 +98,33 @@ namespace THPS_Script_Tools.Tests
             Assert.Equal(ScriptKey.getScriptKey("Speed", false), KeyTable.getScriptKey("Speed"));
         }
 
-        [Fact]
-        public void DecompilingAJumpCountsEveryLineAndProgressStaysInRange()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // names from the global table, none written to the file
+        public void DecompilingAJumpCountsEveryLineAndProgressStaysInRange(bool global_table)
         {
             string[] lines = { "script Test", "jump:7", "Print", "Wait", "endscript" };
+            Options.useQBTable(global_table);
+            Options.outputQBTable(!global_table);
 
             List<string> script = compileAndDecompile(4, lines);
 
             Assert.Equal(lines, words(script));
-            Assert.Equal(100, most_progress);
+            Assert.All(progress, p => Assert.InRange(p, 0, 100));
+            Assert.Equal(100, progress.Last());
+        }
+
+        [Fact]
+        public void CompileAfterOneThatThrewWritesOnlyItsOwnScript()
+        {
+            Options.gameMode(8);
+            QB_File qb = new QB_File(path);
+            Assert.Throws<FormatException>(() => qb.writeFile(new[] { "script Test int:x" }));
+
+            Assert.True(qb.writeFile(new[] { "script Test" }));
+
+            KeyTable.clear();
+            Assert.Equal(new[] { "script Test" }, words(new QB_File(path).readFile()));
         }
 
         [Fact]
