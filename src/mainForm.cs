@@ -271,6 +271,8 @@ namespace THPS_Script_Tools
         private void qb_load_dialog_FileOk(object sender, CancelEventArgs e)
         {
             // load script from binary...
+            if (this.decompile_bw.IsBusy)
+                return;
 
             // clear out consoles
             EditorConsole.clearAll();
@@ -313,6 +315,15 @@ namespace THPS_Script_Tools
             this.mf_progress_bar.Value = 0;
             this.mf_progress_bar.Visible = false;
 
+            if (e.Error != null)
+            {   // the file could not be read: unload it and say why...
+                EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to decompile: " + e.Error.Message);
+                this.resetQB();
+                this.resetSource();
+                this.outputConsoleMessages();
+                return;
+            }
+
             // write text to the editor...
             List<string> file_lines = e.Result as List<string>;
             formatEditorText( file_lines.ToArray(), true );
@@ -343,6 +354,8 @@ namespace THPS_Script_Tools
 
         private void saveQBFile()
         {   // save compiled file...
+            if (this.compile_bw.IsBusy)
+                return;
             EditorConsole.clearAll();
             // The lines are passed as the worker argument, so the worker never reads the editor
             // control itself.
@@ -380,6 +393,8 @@ namespace THPS_Script_Tools
                 this.lbl_status_qb.ToolTipText = QB.fileName();
                 this.QBClear();
             }
+            else if (e.Error != null)
+                EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to compile: " + e.Error.Message);
             this.outputConsoleMessages();
         }
 

@@ -42,28 +42,60 @@ namespace THPS_Script_Tools.Tests
             }
         }
 
-        [Fact]
-        public void ExportWithNoGameShowsTheErrorAndLeavesTheQBStatusNotGreen()
+        [Theory]
+        [InlineData(0, "script Test", "Unable to compile: the game mode is not explicitly set")]
+        [InlineData(8, "int:x", "Unable to compile: ")] // the compile throws
+        public void ExportThatFailsShowsTheErrorAndLeavesTheQBStatusNotGreen(int game, string text, string error)
         {
-            Options.gameMode(0);
-            string path = Path.Combine(Path.GetTempPath(), "nogame.qb");
+            Options.gameMode(game);
+            string path = Path.Combine(Path.GetTempPath(), "failed.qb");
             File.Delete(path);
             using (MainForm form = new MainForm())
             {
                 form.Show();
+                TabControl tabs = (TabControl)form.Controls["mf_tabs"];
+                tabs.TabPages["tab_script"].Controls["mf_editor_box"].Controls[0].Text = text;
                 ((SaveFileDialog)field(form, "qb_export_dialog")).FileName = path;
 
-                typeof(MainForm).GetMethod("qb_export_dialog_FileOk", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new CancelEventArgs() });
-                BackgroundWorker compile = (BackgroundWorker)field(form, "compile_bw");
-                while (compile.IsBusy)
-                    Application.DoEvents();
+                pressTwiceAndWait(form, "qb_export_dialog_FileOk", "compile_bw");
 
-                TabPage messages = ((TabControl)form.Controls["mf_tabs"]).TabPages["tab_messages"];
+                TabPage messages = tabs.TabPages["tab_messages"];
                 Assert.Equal("Messages (1)", messages.Text);
-                Assert.Equal("error : Unable to compile: the game mode is not explicitly set", messages.Controls["mf_messages"].Text.Trim());
+                Assert.StartsWith("error : " + error, messages.Controls["mf_messages"].Text);
                 Assert.NotEqual(Color.Green, ((StatusStrip)form.Controls["MF_status_strip"]).Items["lbl_status_qb"].BackColor);
                 Assert.False(File.Exists(path));
             }
+        }
+
+        [Fact]
+        public void LoadingAQBThatCannotBeReadShowsTheErrorAndUnloadsIt()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "unreadable.qb");
+            File.WriteAllBytes(path, new byte[] { 0x1B, 0, 0, 0, 0 }); // a string with no NULL
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                ((OpenFileDialog)field(form, "qb_load_dialog")).FileName = path;
+
+                pressTwiceAndWait(form, "qb_load_dialog_FileOk", "decompile_bw");
+
+                TabPage messages = ((TabControl)form.Controls["mf_tabs"]).TabPages["tab_messages"];
+                Assert.Equal("Messages (1)", messages.Text);
+                Assert.StartsWith("error : Unable to decompile: ", messages.Controls["mf_messages"].Text);
+                Assert.Equal("", ((QB_File)field(form, "QB")).fileName());
+            }
+        }
+
+        /// <summary>
+        /// Runs a file dialog's handler twice, the second time while the first one's work still runs.
+        /// </summary>
+        private static void pressTwiceAndWait(MainForm form, string handler, string worker)
+        {
+            for (int press = 0; press < 2; press++)
+                typeof(MainForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new CancelEventArgs() });
+            BackgroundWorker bw = (BackgroundWorker)field(form, worker);
+            while (bw.IsBusy)
+                Application.DoEvents();
         }
 
         private static object field(MainForm form, string name)
