@@ -49,8 +49,12 @@ namespace THPS_Script_Tools
         /// it.
         /// </summary>
         protected Regex all_keywords = new Regex(@"\sif |endif|else|script|endscript|loop|endloop|exitloop|\bint\b|float|pair|vector|\#[0-9A-Za-z]+|//.+|break:|rnd|switch|endswitch|case|return", RegexOptions.Compiled);
-        protected Regex controls = new Regex(@"\sif |endif|else|script|endscript|loop|endloop|exitloop|break:|switch|endswitch|case|return", RegexOptions.Compiled);
-        protected Regex data_types = new Regex(@"\bint\b|float|pair|vector|rnd", RegexOptions.Compiled);
+        /// <summary>
+        /// Anchored like script_checksum, so a comment or checksum holding a keyword is not taken
+        /// for that keyword.
+        /// </summary>
+        protected Regex controls = new Regex(@"^(\sif |endif|else|script|endscript|loop|endloop|exitloop|break:|switch|endswitch|case|return)", RegexOptions.Compiled);
+        protected Regex data_types = new Regex(@"^(\bint\b|float|pair|vector|rnd)", RegexOptions.Compiled);
         /// <summary>
         /// Anchored at the start of the match text, so it only accepts matches that begin with '#'.
         /// </summary>

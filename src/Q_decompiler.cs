@@ -7,7 +7,7 @@ namespace THPS_Script_Tools
     abstract class Instruction_Set
     {
         byte game_mode;
-        List<Instruction> language_definition;
+        List<Instruction> language_definition = new List<Instruction>();
 
         /// <summary>
         /// Reads one byte and passes the stream to every definition whose start marker matches it.

@@ -104,6 +104,28 @@ namespace THPS_Script_Tools.Tests
         }
 
         [Fact]
+        public void HighlighterColoursACommentOrChecksumHoldingAKeywordAsACommentOrChecksum()
+        {
+            using (Form form = new Form())
+            {
+                RichTextBox box = new RichTextBox();
+                form.Controls.Add(box);
+                form.Show();
+                box.Text = "script #loop1 // a loop";
+
+                new Highlighter().highlight(box);
+
+                box.Select(0, 6);
+                Assert.Equal(Color.Blue, box.SelectionColor);
+                box.Select(7, 6);
+                Assert.Equal(Color.LightGray, box.SelectionBackColor);
+                Assert.NotEqual(Color.Blue, box.SelectionColor);
+                box.Select(14, 9);
+                Assert.Equal(Color.Green, box.SelectionColor);
+            }
+        }
+
+        [Fact]
         public void HelpAboutOpensTheAboutWindow()
         {
             using (MainForm form = new MainForm())
