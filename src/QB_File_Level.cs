@@ -18,7 +18,8 @@ namespace THPS_Script_Tools
         }
 
         /// <summary>
-        /// Scans for byte 3 and reads a node at each one; the returned list is always empty.
+        /// Scans for NODE_BEGIN bytes and reads a node at each one; the returned list is always
+        /// empty.
         /// </summary>
         public override List<string> readFile()
         {
@@ -27,15 +28,15 @@ namespace THPS_Script_Tools
             {
                 if( !isValidNodeArray(stream) )
                 {
-                    EditorConsole.addConsoleMessage(4, "File was not detected as a valid level/model QB, unable to decompile");
+                    EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "File was not detected as a valid level/model QB, unable to decompile");
                     return new List<string>();
                 }
 
-                // Bytes other than 3 are skipped one at a time until the end of the stream.
+                // Bytes other than NODE_BEGIN are skipped one at a time until the end of the stream.
                 while( stream.Position < stream.Length )
                 {
                     int test_byte = stream.ReadByte();
-                    if(test_byte == 3)
+                    if(test_byte == Constants.NODE_BEGIN)
                     {
                         try
                         {
@@ -43,7 +44,7 @@ namespace THPS_Script_Tools
                         }
                         catch(FileLoadException)
                         {
-                            EditorConsole.addConsoleMessage(4, "Unable to parse node [" + num__nodes + "]");
+                            EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to parse node [" + num__nodes + "]");
                         }
                         num__nodes++;
                     }

@@ -26,7 +26,7 @@ namespace THPS_Script_Tools
                 while (_reader.Peek() != -1)
                 {
                     streamline = _reader.ReadLine();
-                    if (streamline == "***GAME***")
+                    if (streamline == Constants.Q_GAMEMODE_TAG)
                     {
                         if (_reader.Peek() != -1)
                         {
@@ -37,10 +37,10 @@ namespace THPS_Script_Tools
                         }
                         else
                         {
-                            EditorConsole.addConsoleMessage(3, "Game mode was not defined in Q source file");
+                            EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_WARNING, "Game mode was not defined in Q source file");
                         }
                     }
-                    else if (streamline == "***SCRIPTKEYS***")
+                    else if (streamline == Constants.Q_SCRIPTKEYS_TAG)
                     {
                         // The key table is cleared first, so keys from an earlier file are not
                         // kept.
@@ -73,11 +73,11 @@ namespace THPS_Script_Tools
                 {
                     _writer.WriteLine(line);
                 }
-                _writer.WriteLine("***GAME***");
+                _writer.WriteLine(Constants.Q_GAMEMODE_TAG);
                 // Written after the script lines so readFile parses it as the game mode.
                 _writer.WriteLine(Options.gameMode());
 
-                _writer.WriteLine("***SCRIPTKEYS***");
+                _writer.WriteLine(Constants.Q_SCRIPTKEYS_TAG);
                 SortedDictionary<uint, string> script_names = KeyTable.getAll();
                 foreach (KeyValuePair<uint, string> kp in script_names)
                 {

@@ -123,9 +123,9 @@ namespace THPS_Script_Tools
                 {
                     switch (pair.Key)
                     {
-                        case 4: this.mf_messages.SelectionColor = Color.DarkRed; break;
-                        case 3: this.mf_messages.SelectionColor = Color.DarkBlue; break;
-                        case 1: this.mf_messages.SelectionColor = Color.Green; break;
+                        case Constants.MESSAGE_TYPE_ERROR: this.mf_messages.SelectionColor = Color.DarkRed; break;
+                        case Constants.MESSAGE_TYPE_WARNING: this.mf_messages.SelectionColor = Color.DarkBlue; break;
+                        case Constants.MESSAGE_TYPE_DEBUG: this.mf_messages.SelectionColor = Color.Green; break;
                         default: this.mf_messages.SelectionColor = Color.Black; break;
                     }
                     // The message key doubles as an index into msg_types, so each key in use needs
@@ -135,10 +135,9 @@ namespace THPS_Script_Tools
             }
             this.mf_messages.Show();
             this.tab_messages.Text = "Messages (" + EditorConsole.messageCount() + ")";
-            // Switches to the third tab, which is the messages tab, only when there are key 4
-            // messages.
-            if (EditorConsole.getMessages(4).Count > 0)
-                this.mf_tabs.SelectTab(2);
+            // Switches to the messages tab only when there are error messages.
+            if (EditorConsole.getMessages(Constants.MESSAGE_TYPE_ERROR).Count > 0)
+                this.mf_tabs.SelectTab(this.tab_messages);
         }
 
         private void MF_menu_file_exit_Click(object sender, EventArgs e)
