@@ -105,9 +105,9 @@ namespace THPS_Script_Tools
                                     code = "norepeat:" + count.ToString() + ";";
 
                                 // these game modes store two extra bytes per entry, skip over them
-                                if (Options.gameMode() == 8 ||
-                                    Options.gameMode() == 16 ||
-                                    Options.gameMode() == 32)
+                                if (Options.gameMode() == (int)Games.THUG ||
+                                    Options.gameMode() == (int)Games.THUG2 ||
+                                    Options.gameMode() == (int)Games.THAW)
                                 {
                                     fs.Position += (count * 2);
                                 }
@@ -288,8 +288,8 @@ namespace THPS_Script_Tools
 
         public override bool writeFile(string[] lines)
         {
-            // game modes 1 and 0 don't name a game
-            if (Options.gameMode() == 1 || Options.gameMode() == 0)
+            // game modes All and NA don't name a game
+            if (Options.gameMode() == (int)Games.All || Options.gameMode() == (int)Games.NA)
             {
                 EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to compile: the game mode is not explicitly set");
                 return false;
@@ -387,7 +387,7 @@ namespace THPS_Script_Tools
                         writeToBuffer(BitConverter.GetBytes(array_length));
 
                         // these game modes need two extra bytes per entry
-                        if (Options.gameMode() == 8 || Options.gameMode() == 16 || Options.gameMode() == 32)
+                        if (Options.gameMode() == (int)Games.THUG || Options.gameMode() == (int)Games.THUG2 || Options.gameMode() == (int)Games.THAW)
                         {
                             for (int z = 0; z < array_length; z++)
                             {
@@ -476,8 +476,8 @@ namespace THPS_Script_Tools
                 // one instruction counted
                 line_current++;
 
-                // game mode 2 places the line number after each line break
-                if (Options.gameMode() == 2)
+                // THPS3 places the line number after each line break
+                if (Options.gameMode() == (int)Games.THPS3)
                 {
                     writeToBuffer((byte)0x02);
                     // The line number follows the increment, so the first line is numbered 1.
@@ -678,9 +678,9 @@ namespace THPS_Script_Tools
                         count = BitConverter.ToInt32(data, 0);
 
                         // skip over the two extra bytes per entry
-                        if (Options.gameMode() == 8 ||
-                            Options.gameMode() == 16 ||
-                            Options.gameMode() == 32)
+                        if (Options.gameMode() == (int)Games.THUG ||
+                            Options.gameMode() == (int)Games.THUG2 ||
+                            Options.gameMode() == (int)Games.THAW)
                         {
                             fs.Position += (count * 2);
                         }

@@ -164,9 +164,9 @@ namespace THPS_Script_Tools
             // THPS3 game option...
             this.unCheckGameOptions();
             this.mf_option_thps3.Checked = true;
-            // The values 2, 4, 8 and 16 must match the switch in source_load_dialog_FileOk that
+            // The Games values must match the switch in source_load_dialog_FileOk that
             // syncs the buttons back from Options.gameMode().
-            Options.gameMode( 2 );
+            Options.gameMode( (int)Games.THPS3 );
         }
 
         private void mf_option_thps4_Click(object sender, EventArgs e)
@@ -174,7 +174,7 @@ namespace THPS_Script_Tools
             // THPS4 game option...
             this.unCheckGameOptions();
             this.mf_option_thps4.Checked = true;
-            Options.gameMode( 4 );
+            Options.gameMode( (int)Games.THPS4 );
         }
 
         private void mf_option_thug_Click(object sender, EventArgs e)
@@ -182,7 +182,7 @@ namespace THPS_Script_Tools
             // THUG game option...
             this.unCheckGameOptions();
             this.mf_option_thug.Checked = true;
-            Options.gameMode( 8 );
+            Options.gameMode( (int)Games.THUG );
         }
 
         private void mf_option_thug2_Click(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace THPS_Script_Tools
             // THUG2 game option...
             this.unCheckGameOptions();
             this.mf_option_thug2.Checked = true;
-            Options.gameMode( 16 );
+            Options.gameMode( (int)Games.THUG2 );
         }
 
         private void MF_menu_file_open_Click(object sender, EventArgs e)
@@ -217,10 +217,10 @@ namespace THPS_Script_Tools
             // Any other mode leaves all four game buttons unchecked.
             switch (game)
             {
-                case 2: this.mf_option_thps3.Checked = true; break;
-                case 4: this.mf_option_thps4.Checked = true; break;
-                case 8: this.mf_option_thug.Checked = true; break;
-                case 16: this.mf_option_thug2.Checked = true; break;
+                case (int)Games.THPS3: this.mf_option_thps3.Checked = true; break;
+                case (int)Games.THPS4: this.mf_option_thps4.Checked = true; break;
+                case (int)Games.THUG: this.mf_option_thug.Checked = true; break;
+                case (int)Games.THUG2: this.mf_option_thug2.Checked = true; break;
             }
 
             // set status...
