@@ -23,7 +23,7 @@ namespace THPS_Script_Tools
         /// </summary>
         public override List<string> readFile()
         {
-            int num__nodes = 0;
+            int num_nodes = 0;
             using (FileStream stream = File.OpenRead(this.file_name))
             {
                 if( !isValidNodeArray(stream) )
@@ -44,15 +44,15 @@ namespace THPS_Script_Tools
                         }
                         catch(FileLoadException)
                         {
-                            EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to parse node [" + num__nodes + "]");
+                            EditorConsole.addConsoleMessage(Constants.MESSAGE_TYPE_ERROR, "Unable to parse node [" + num_nodes + "]");
                         }
-                        num__nodes++;
+                        num_nodes++;
                     }
                     
                 }
 
             }
-            return new List<string>(); ;
+            return new List<string>();
         }
 
         private Node readNode(FileStream stream)

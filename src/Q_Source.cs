@@ -82,7 +82,7 @@ namespace THPS_Script_Tools
                 foreach (KeyValuePair<uint, string> kp in script_names)
                 {
                     // Written as "decimal key,name", the form readFile splits on a comma.
-                    _writer.WriteLine(kp.Key.ToString() + "," + kp.Value.ToString());
+                    _writer.WriteLine(kp.Key.ToString() + "," + kp.Value);
                 }
                 _writer.Close();
             }

@@ -83,9 +83,7 @@ namespace THPS_Script_Tools
                     }
                     else
                     {
-                        int index = i;
-
-                        switch (index)
+                        switch (i)
                         {
                             // int array count
                             case 0x2F: // rnd
@@ -331,8 +329,7 @@ namespace THPS_Script_Tools
                     else if (i.StartsWith("vector:"))
                     {
                         writeToBuffer((byte)0x1E);
-                        string v = i.Substring(7);
-                        vector = v.Split(',');
+                        vector = i.Substring(7).Split(',');
                         writeToBuffer(BitConverter.GetBytes(Convert.ToSingle(vector[0])));
                         writeToBuffer(BitConverter.GetBytes(Convert.ToSingle(vector[1])));
                         writeToBuffer(BitConverter.GetBytes(Convert.ToSingle(vector[2])));
@@ -340,8 +337,7 @@ namespace THPS_Script_Tools
                     else if (i.StartsWith("pair:"))
                     {
                         writeToBuffer((byte)0x1F);
-                        string p = i.Substring(5);
-                        pair = p.Split(',');
+                        pair = i.Substring(5).Split(',');
                         writeToBuffer(BitConverter.GetBytes(Convert.ToSingle(pair[0])));
                         writeToBuffer(BitConverter.GetBytes(Convert.ToSingle(pair[1])));
                     }
@@ -353,12 +349,12 @@ namespace THPS_Script_Tools
                     else if (i.StartsWith("int:"))
                     {
                         writeToBuffer((byte)0x17);
-                        writeToBuffer(BitConverter.GetBytes(Convert.ToInt32((i.Substring(4)))));
+                        writeToBuffer(BitConverter.GetBytes(Convert.ToInt32(i.Substring(4))));
                     }
                     else if (i.StartsWith("jump:"))
                     {
                         writeToBuffer((byte)0x2E);
-                        writeToBuffer(BitConverter.GetBytes(Convert.ToInt32((i.Substring(5)))));
+                        writeToBuffer(BitConverter.GetBytes(Convert.ToInt32(i.Substring(5))));
                     }
                     else if (i.StartsWith("rnd:") || i.StartsWith("norepeat:") || i.StartsWith("permute:"))
                     {
@@ -424,7 +420,7 @@ namespace THPS_Script_Tools
                         writeToBuffer((byte)0x16);
                         // Parsed as a hex Int32 in the order displayed, then reversed to the file
                         // order shown by readFile, e.g. #01020304 is written as bytes 01 02 03 04.
-                        data = BitConverter.GetBytes(Convert.ToInt32((i.Substring(1)), 16));
+                        data = BitConverter.GetBytes(Convert.ToInt32(i.Substring(1), 16));
                         Array.Reverse(data);
                         writeToBuffer(data);
                     }
@@ -467,8 +463,7 @@ namespace THPS_Script_Tools
                         }
                         else
                         {
-                            data = BitConverter.GetBytes(checksum);
-                            writeToBuffer(data);
+                            writeToBuffer(BitConverter.GetBytes(checksum));
                         }
                     }
                 }
@@ -494,7 +489,7 @@ namespace THPS_Script_Tools
                 if (bw.WorkerReportsProgress)
                 {
                     // For example, line 50 of 200 reports 25.
-                    int progress = (int)Math.Truncate(Convert.ToDouble((((float)line_current) / ((float)line_count)) * 100.0f));
+                    int progress = (int)((float)line_current / line_count * 100.0f);
                     bw.ReportProgress(progress);
                 }
             }
@@ -569,7 +564,7 @@ namespace THPS_Script_Tools
             if (bw.WorkerReportsProgress)
             {
                 // Divides by the line count found by readScriptKeys.
-                int progress = (int)Math.Truncate(Convert.ToDouble(((float)script.Count / (float)lines) * 100.0f));
+                int progress = (int)((float)script.Count / lines * 100.0f);
                 bw.ReportProgress(progress);
             }
         }
@@ -630,7 +625,7 @@ namespace THPS_Script_Tools
                     }
 
                     // name, int, float
-                    if (type == 0x16 || type == 23 || type == 26)
+                    if (type == 0x16 || type == 0x17 || type == 0x1A)
                     {
                         fs.Position += 4;
                         continue;
@@ -651,7 +646,7 @@ namespace THPS_Script_Tools
                     }
 
                     // checksum/string pair
-                    if (type == 43)
+                    if (type == 0x2B)
                     {
                         fs.Read(data, 0, 4);
                         checksum = BitConverter.ToUInt32(data, 0);

@@ -110,8 +110,7 @@ namespace THPS_Script_Tools
             // purge current message box...
             this.mf_messages.Clear();
 
-            Dictionary<UInt16, List<string>> msg_all = new Dictionary<UInt16,List<string>>();
-            msg_all = EditorConsole.getAllMessages();
+            Dictionary<UInt16, List<string>> msg_all = EditorConsole.getAllMessages();
             string[] msg_types = EditorConsole.getMessageTypes();
             
             this.mf_messages.Hide();
