@@ -719,7 +719,7 @@ namespace THPS_Script_Tools
                 uint qbkeyid = BitConverter.ToUInt32(id, 0);
 
                 // header mark
-                if (qbkeyid == 3320607428)
+                if (qbkeyid == (uint)NodeArrayFields.Key)
                     return 2;
 
                 return 1;
