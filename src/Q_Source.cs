@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.VisualBasic;
 using System.Linq;
 using System.IO;
 
